@@ -9,7 +9,7 @@ mkdir -p "$DADES"
 
 falten=
 for paquet in mono-devel mono-4.0-service libmono-system-data-entity4.0-cil mariadb-server python3-aiosmtpd; do
-  dpkg -s $paquet >/dev/null 2>&1 || falten="$falten $paquet"
+  [ "$(dpkg-query -W -f='${db:Status-Status}' $paquet 2>/dev/null)" = installed ] || falten="$falten $paquet"
 done
 if [ -n "$falten" ]; then
   apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y $falten
