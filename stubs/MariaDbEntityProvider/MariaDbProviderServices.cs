@@ -3,6 +3,7 @@
 using System;
 using System.Data.Common;
 using System.Data.Common.CommandTrees;
+using System.Data.Metadata.Edm;
 using System.Linq;
 using MySqlConnector;
 
@@ -36,16 +37,14 @@ namespace MariaDbEntityProvider
             {
                 switch (expression)
                 {
-                    case DbScanExpression scan:
-                        return "SELECT * FROM " + Name(scan.Target.Name);
                     case DbFilterExpression filter:
                         return "SELECT * FROM " + From(filter.Input) + " WHERE " + Value(filter.Predicate);
                     case DbLimitExpression limit:
                         return Select(limit.Argument) + " LIMIT " + Value(limit.Limit);
                     case DbProjectExpression project:
                         var row = (DbNewInstanceExpression)project.Projection;
-                        var columns = row.Arguments.Select((argument, i) =>
-                            Value(argument) + " AS " + Name(((System.Data.Metadata.Edm.RowType)row.ResultType.EdmType).Properties[i].Name));
+                        var names = ((RowType)row.ResultType.EdmType).Properties;
+                        var columns = row.Arguments.Select((argument, i) => Value(argument) + " AS " + Name(names[i].Name));
                         return "SELECT " + string.Join(", ", columns) + " FROM " + From(project.Input);
                     default:
                         throw new NotSupportedException(expression.ExpressionKind.ToString());
