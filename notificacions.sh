@@ -8,7 +8,7 @@ export MONO_EVENTLOG_TYPE=local:$DADES/eventlog NOTIFICACIONS_CORREU=$DADES/corr
 mkdir -p "$DADES"
 
 falten=
-for paquet in mono-devel mono-4.0-service libmono-system-data-entity4.0-cil mariadb-server python3-aiosmtpd; do
+for paquet in mono-devel mono-4.0-service libmono-system-data-entity4.0-cil mariadb-server python3-aiosmtpd openssl; do
   [ "$(dpkg-query -W -f='${db:Status-Status}' $paquet 2>/dev/null)" = installed ] || falten="$falten $paquet"
 done
 if [ -n "$falten" ]; then
@@ -25,9 +25,17 @@ if ! mariadb -e 'USE Biblioteca' 2>/dev/null; then
   mariadb Biblioteca < 002_Notificacions/Biblioteca.sql
 fi
 
+# El servidor SMTP demana STARTTLS amb un certificat propi per a localhost, que Mono ha de reconèixer,
+# i l'usuari de Configuracio.
+if [ ! -f "$DADES/smtp.crt" ]; then
+  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=localhost -addext subjectAltName=DNS:localhost \
+    -keyout "$DADES/smtp.key" -out "$DADES/smtp.crt" 2>/dev/null
+fi
+cert-sync --quiet --user "$DADES/smtp.crt"
 if ! (exec 3<>/dev/tcp/localhost/2525) 2>/dev/null; then
   mkdir -p "$NOTIFICACIONS_CORREU"/{new,cur,tmp}
-  (/usr/bin/python3 -m aiosmtpd -n -l localhost:2525 -c aiosmtpd.handlers.Mailbox "$NOTIFICACIONS_CORREU" >/dev/null 2>&1 &)
+  (/usr/bin/python3 -W ignore stubs/servidor-smtp.py -n -l localhost:2525 --tlscert "$DADES/smtp.crt" \
+    --tlskey "$DADES/smtp.key" -c aiosmtpd.handlers.Mailbox "$NOTIFICACIONS_CORREU" >/dev/null 2>&1 &)
   for i in $(seq 30); do (exec 3<>/dev/tcp/localhost/2525) 2>/dev/null && break; sleep 1; done
 fi
 

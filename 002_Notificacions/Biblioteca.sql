@@ -48,4 +48,4 @@ JOIN Llibre l ON l.LlibreId = p.LlibreId
 WHERE p.dataDevolucio IS NULL AND DATE(DATE_SUB(p.dataEstimada, INTERVAL 1 DAY)) <= CURDATE();
 
 INSERT INTO Configuracio VALUES
-  (1, 15, 'Biblioteca', 'biblioteca@localhost', 'notificacions@localhost', 'localhost', NULL, 1, NULL, 2525);
+  (1, 15, 'Biblioteca', 'biblioteca@localhost', 'notificacions@localhost', 'localhost', 'notificacions', 1, 'notificacions', 2525);

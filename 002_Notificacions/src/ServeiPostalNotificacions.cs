@@ -87,24 +87,24 @@ namespace Notificacions
         private bool EnviarNotificacio(string llibre, string nomComplet, string dataRetorn, string desti, string origen, string smtpServer, string smtpUser, string smtpPassword, int smtpPort)
         {
             MailMessage missatge = new MailMessage();
-            missatge.To.Add(new MailAddress(desti));
-            missatge.From = new MailAddress(origen);
-            missatge.Subject = "Alerta de préstecs per " + nomComplet;
-
-            missatge.Body = "Nom: " + WebUtility.HtmlEncode(nomComplet) + "<br/>Email: " + WebUtility.HtmlEncode(desti) + "<br/> Llibre: " + WebUtility.HtmlEncode(llibre) +  " <br/> Data de devolució: " + WebUtility.HtmlEncode(dataRetorn);
-            missatge.IsBodyHtml = true;
-            missatge.Priority = MailPriority.Normal;
-
-            // Connexio al servidor SMTP.
-            SmtpClient smtpClient = new SmtpClient();
-            smtpClient.Host = smtpServer;
-            smtpClient.Port = smtpPort;
-            smtpClient.EnableSsl = false;    // Ha de ser false en aquests moments.
-            smtpClient.UseDefaultCredentials = false;
-            smtpClient.Credentials = new System.Net.NetworkCredential(smtpUser, smtpPassword);
-
             try
             {
+                missatge.To.Add(new MailAddress(desti));
+                missatge.From = new MailAddress(origen);
+                missatge.Subject = "Alerta de préstecs per " + nomComplet;
+
+                missatge.Body = "Nom: " + WebUtility.HtmlEncode(nomComplet) + "<br/>Email: " + WebUtility.HtmlEncode(desti) + "<br/> Llibre: " + WebUtility.HtmlEncode(llibre) +  " <br/> Data de devolució: " + WebUtility.HtmlEncode(dataRetorn);
+                missatge.IsBodyHtml = true;
+                missatge.Priority = MailPriority.Normal;
+
+                // Connexio al servidor SMTP.
+                SmtpClient smtpClient = new SmtpClient();
+                smtpClient.Host = smtpServer;
+                smtpClient.Port = smtpPort;
+                smtpClient.EnableSsl = true;
+                smtpClient.UseDefaultCredentials = false;
+                smtpClient.Credentials = new System.Net.NetworkCredential(smtpUser, smtpPassword);
+
                 smtpClient.Send(missatge);
                 missatge.Dispose();
                 return true;
@@ -118,29 +118,29 @@ namespace Notificacions
         private bool EnviarNotificacioAdmin(List<string> resultats, string origen, string smtpServer, string smtpUser, string smtpPassword, int smtpPort)
         {
             MailMessage missatge = new MailMessage();
-            missatge.To.Add(new MailAddress(origen)); // s'envia a l'administrador de la biblioteca o a qui toqui!
-            missatge.From = new MailAddress(origen);
-            missatge.Subject = "Informe d'enviament d'alertes de préstec " + DateTime.Now.ToString();
-            string missatgeContingut = string.Empty;
-            foreach (string resultat in resultats)
-            {
-                missatgeContingut += WebUtility.HtmlEncode(resultat) + "<br/>";
-            }
-
-            missatge.Body = missatgeContingut;
-            missatge.IsBodyHtml = true;
-            missatge.Priority = MailPriority.Normal;
-
-            // Connexio al servidor SMTP.
-            SmtpClient smtpClient = new SmtpClient();
-            smtpClient.Host = smtpServer;
-            smtpClient.Port = smtpPort;
-            smtpClient.EnableSsl = false;    // Ha de ser false en aquests moments.
-            smtpClient.UseDefaultCredentials = false;
-            smtpClient.Credentials = new System.Net.NetworkCredential(smtpUser, smtpPassword);
-
             try
             {
+                missatge.To.Add(new MailAddress(origen)); // s'envia a l'administrador de la biblioteca o a qui toqui!
+                missatge.From = new MailAddress(origen);
+                missatge.Subject = "Informe d'enviament d'alertes de préstec " + DateTime.Now.ToString();
+                string missatgeContingut = string.Empty;
+                foreach (string resultat in resultats)
+                {
+                    missatgeContingut += WebUtility.HtmlEncode(resultat) + "<br/>";
+                }
+
+                missatge.Body = missatgeContingut;
+                missatge.IsBodyHtml = true;
+                missatge.Priority = MailPriority.Normal;
+
+                // Connexio al servidor SMTP.
+                SmtpClient smtpClient = new SmtpClient();
+                smtpClient.Host = smtpServer;
+                smtpClient.Port = smtpPort;
+                smtpClient.EnableSsl = true;
+                smtpClient.UseDefaultCredentials = false;
+                smtpClient.Credentials = new System.Net.NetworkCredential(smtpUser, smtpPassword);
+
                 smtpClient.Send(missatge);
                 missatge.Dispose();
                 return true;

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Notificacions.Tests
 {
-    // The daily tick against MariaDB and the SMTP server that notificacions.sh starts.
+    // The daily tick against MariaDB and the SMTP server that notificacions.sh starts, which asks for STARTTLS and a login.
     public class EnviamentTest : IDisposable
     {
         private readonly string correu = Path.Combine(Environment.GetEnvironmentVariable("NOTIFICACIONS_CORREU"), "new");
@@ -59,6 +59,22 @@ namespace Notificacions.Tests
             Assert.Equal("Tick", entrades[0].Message);
             Assert.Equal(2, entrades.Count(e => e.Message.StartsWith("Enviament correcte: ") && e.EntryType == EventLogEntryType.Information));
             Assert.Equal("Informe de notificacions de prestecs correcte", entrades.Last().Message);
+        }
+
+        [Fact]
+        public void Tick_ambUnaAdrecaErronia_laRegistraIAvisaLaResta()
+        {
+            Prestec("Xavi", "Soler", null, "sense arroba", "Mirall trencat", DateTime.Today, null);
+
+            var servei = Servei.Nou();
+            Servei.Crida(servei, "timer_Elapsed", null, null);
+
+            var missatges = Directory.GetFiles(correu).Select(f => MimeMessage.Load(f)).ToList();
+            Assert.Equal(new[] { "anna@localhost", "notificacions@localhost", "pere@localhost" }, missatges.Select(m => m.To.ToString()).OrderBy(a => a));
+            var informe = missatges.Single(m => m.To.ToString() == "notificacions@localhost");
+            Assert.Contains("Error d&#39;enviament: Enviada notificaci&#243; per: Xavi Soler  --&gt; Mirall trencat ", informe.HtmlBody);
+            var error = Servei.Registre().Single(e => e.EntryType == EventLogEntryType.Error);
+            Assert.StartsWith("Error d'enviament: Enviada notificació per: Xavi Soler ", error.Message);
         }
 
         [Fact]
