@@ -26,9 +26,11 @@ if ! mariadb -e 'USE Biblioteca' 2>/dev/null; then
 fi
 
 # El servidor SMTP demana STARTTLS amb un certificat propi per a localhost, que Mono ha de reconèixer,
-# i l'usuari de Configuracio.
+# i l'usuari de Configuracio. Cada certificat té un nom propi: cert-sync no canvia bé un certificat per
+# un altre amb el mateix nom.
 if [ ! -f "$DADES/smtp.crt" ]; then
-  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=localhost -addext subjectAltName=DNS:localhost \
+  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=localhost/O=Notificacions $(date +%s%N)" \
+    -addext subjectAltName=DNS:localhost \
     -keyout "$DADES/smtp.key" -out "$DADES/smtp.crt" 2>/dev/null
 fi
 cert-sync --quiet --user "$DADES/smtp.crt"
