@@ -36,7 +36,7 @@ fi
 cert-sync --quiet --user "$DADES/smtp.crt"
 if ! (exec 3<>/dev/tcp/localhost/2525) 2>/dev/null; then
   mkdir -p "$NOTIFICACIONS_CORREU"/{new,cur,tmp}
-  (/usr/bin/python3 -W ignore stubs/servidor-smtp.py -n -l localhost:2525 --tlscert "$DADES/smtp.crt" \
+  (/usr/bin/python3 stubs/servidor-smtp.py -n -l localhost:2525 --tlscert "$DADES/smtp.crt" \
     --tlskey "$DADES/smtp.key" -c aiosmtpd.handlers.Mailbox "$NOTIFICACIONS_CORREU" >/dev/null 2>&1 &)
   for i in $(seq 30); do (exec 3<>/dev/tcp/localhost/2525) 2>/dev/null && break; sleep 1; done
 fi
