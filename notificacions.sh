@@ -22,7 +22,7 @@ fi
 if ! mariadb -e 'USE Biblioteca' 2>/dev/null; then
   mariadb -e "CREATE DATABASE Biblioteca; CREATE USER IF NOT EXISTS 'biblioteca'@'localhost' IDENTIFIED BY 'biblioteca';
               GRANT ALL ON Biblioteca.* TO 'biblioteca'@'localhost';"
-  mariadb Biblioteca < 002_Notificacions/Biblioteca.sql
+  mariadb Biblioteca < Notificacions/Biblioteca.sql
 fi
 
 # El servidor SMTP demana STARTTLS amb un certificat propi per a localhost, que Mono ha de reconèixer,
@@ -44,7 +44,7 @@ fi
 case "${1:-}" in
   test) dotnet test ;;
   start)
-    dotnet build 002_Notificacions/Notificacions.csproj
-    mono-service -l:"$DADES/notificacions.lock" -d:"$PWD/002_Notificacions/bin/Debug/net48" Notificacions.exe ;;
+    dotnet build Notificacions/Notificacions.csproj
+    mono-service -l:"$DADES/notificacions.lock" -d:"$PWD/Notificacions/bin/Debug/net48" Notificacions.exe ;;
   *) echo "ús: $0 test|start" >&2; exit 2 ;;
 esac
