@@ -38,7 +38,7 @@ namespace Notificacions
                             select ll);
             bool resposta = false;
             List<string> resultats = new List<string>();
-            Configuracio config = contexte.Configuracios.Single((c => c.ConfiguracioId==1));
+            Configuracio config = contexte.Configuracios.Single(c => c.ConfiguracioId==1);
             string resultatEnviament = string.Empty;
             foreach (var item in prestecs)
             {
